@@ -65,7 +65,7 @@ namespace bookdataCopy.Tests
         }
 
         [Fact]
-        public void EmptyKeywordNoMatchAndMissingDatabaseAreReported()
+        public void EmptyKeywordNoMatchBadAndMissingDatabaseAreReported()
         {
             InSearchDialog(dialog =>
             {
@@ -75,6 +75,9 @@ namespace bookdataCopy.Tests
 
                 Assert.Equal(new[] { "書誌データ検索: 該当する書誌データがありません。" }, Search(dialog, "9784000000000"));
                 Assert.Empty(Rows(dialog));
+
+                File.WriteAllText(database, "not a database");
+                Assert.StartsWith("書誌データ検索エラー: 書誌データ検索中にエラーが発生しました。", Assert.Single(Search(dialog, "こころ")));
 
                 File.Delete(database);
                 Assert.Equal(new[] { "書誌データ検索: 書誌データが存在しません。先に書誌データを取り込んで下さい。" }, Search(dialog, "こころ"));
