@@ -53,6 +53,11 @@ namespace bookdataCopy
         private string downLoadFileExtention = "";
 
         /// <summary>
+        /// 新しいbookdataが置かれるまで既存bookdataを退避しておくファイルの拡張子
+        /// </summary>
+        private string backupExtention = ".bak";
+
+        /// <summary>
         /// フォームロード
         /// </summary>
         /// <param name="sender"></param>
@@ -264,9 +269,10 @@ namespace bookdataCopy
         }
 
         /// <summary>
-        /// Returns true when no old file exists or every existing one was deleted. It stops at the
-        /// first failed delete, so a later extension is not tried. An empty ExtentionArgs would
-        /// return false.
+        /// Returns true when no old file exists or every existing one was moved aside to a backup,
+        /// which bookdataCopy deletes once the new file is in place or puts back when it fails. It
+        /// stops at the first failed move, puts back what it moved, and a later extension is not
+        /// tried. An empty ExtentionArgs would return false.
         /// </summary>
         private bool mdbDelete()
         { 
@@ -280,18 +286,20 @@ namespace bookdataCopy
                     var buf = new FileInfo(strCurrDataPath);
                     try
                     {
-                        // FileInfo.Delete throws on a read-only file, so the attribute is cleared
-                        // first.
+                        // File.Delete throws on a read-only file, so the attribute is cleared
+                        // before the backup is made.
                         if (buf.IsReadOnly)
                         {
                             buf.IsReadOnly = false;
                         }
-                        buf.Delete();
+                        File.Delete(strCurrDataPath + backupExtention);
+                        buf.MoveTo(strCurrDataPath + backupExtention);
                         retVal = true;
                     }
                     catch (Exception ex)
                     {
                         MessageBox.Show("既存bookdataを削除中にエラーが発生しました。\n　エラー詳細:" + ex.Message, "書誌データ全データ取り込み処理エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        mdbBackupEnd(true);
                         retVal = false;
                         return retVal;
                     }
@@ -302,6 +310,30 @@ namespace bookdataCopy
                 }
             }
             return retVal;
+        }
+
+        /// <summary>
+        /// mdbDeleteで退避した既存bookdataを、restoreがtrueなら元に戻し、falseなら削除する。
+        /// </summary>
+        private void mdbBackupEnd(bool restore)
+        {
+            foreach (string s in ExtentionArgs)
+            {
+                string strCurrDataPath = currentMDB + s;
+                if (FileExistChk(strCurrDataPath + backupExtention))
+                {
+                    if (restore)
+                    {
+                        // A new file that failed half way is removed before the old one returns.
+                        File.Delete(strCurrDataPath);
+                        File.Move(strCurrDataPath + backupExtention, strCurrDataPath);
+                    }
+                    else
+                    {
+                        File.Delete(strCurrDataPath + backupExtention);
+                    }
+                }
+            }
         }
 
         /// <summary>
@@ -325,9 +357,11 @@ namespace bookdataCopy
                 {
                     File.Copy(downloadFileName, currentMDB + downLoadFileExtention);
                 }
+                mdbBackupEnd(false);
             }
             catch (Exception ex)
             {
+                mdbBackupEnd(true);
                 MessageBox.Show("新しいbookdataをコピー中にエラーが発生しました。\n　エラー詳細:" + ex.Message, "書誌データ全データ取り込み処理エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
@@ -507,10 +541,9 @@ namespace bookdataCopy
                 return;
             }
 
-            // Deletion runs only after every check on the dropped file has passed, because from
-            // here the existing database is removed. Both the .mdb and .accdb files are deleted,
-            // so only the new file remains, and File.Move or File.Copy does not fail on an
-            // existing target.
+            // Deletion runs only after every check on the dropped file has passed. Both the .mdb
+            // and .accdb files are moved aside, so only the new file remains, and File.Move or
+            // File.Copy does not fail on an existing target; a failed copy puts them back.
             if (!mdbDelete())
             {
                 lblAndButtonDefault();

@@ -53,7 +53,7 @@ namespace bookdataCopy.Tests
 
             Assert.Equal(new[] { "書誌データ全データ取り込み処理: 処理が正常に終了しました" }, Drop(DataFormats.FileDrop, new[] { source }));
             Assert.Equal(sample, File.ReadAllBytes(oldMdb));
-            Assert.False(File.Exists(oldAccdb));
+            Assert.Equal(new[] { oldMdb }, Directory.GetFiles(Ui.BookdataFolder));
             Assert.False(File.Exists(source));
             Assert.True(Ui.Get<Button>(form, "CmdClose").Enabled);
             Assert.True(Ui.Get<Button>(form, "CmdCopy").Enabled);
@@ -72,6 +72,17 @@ namespace bookdataCopy.Tests
             Assert.False(File.Exists(oldMdb));
             Assert.Equal(sample, File.ReadAllBytes(oldAccdb));
             Assert.False(new FileInfo(oldAccdb).IsReadOnly);
+        }
+
+        [Fact]
+        public void AFailedCopyPutsTheOldDatabaseBack()
+        {
+            string message = Assert.Single(Drop(DataFormats.FileDrop, new[] { oldMdb }));
+
+            Assert.StartsWith("書誌データ全データ取り込み処理エラー: 新しいbookdataをコピー中にエラーが発生しました。", message);
+            Assert.Equal("old mdb", File.ReadAllText(oldMdb));
+            Assert.Equal("old accdb", File.ReadAllText(oldAccdb));
+            Assert.Equal(2, Directory.GetFiles(Ui.BookdataFolder).Length);
         }
 
         [Fact]
