@@ -38,7 +38,7 @@ namespace bookdataCopy
             this.lblVersion = new System.Windows.Forms.ToolStripStatusLabel();
             this.listBox1 = new System.Windows.Forms.ListBox();
             this.label2 = new System.Windows.Forms.Label();
-            this.moveChkbok = new System.Windows.Forms.CheckBox();
+            this.moveChkbox = new System.Windows.Forms.CheckBox();
             this.label3 = new System.Windows.Forms.Label();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.ファイルToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -141,17 +141,17 @@ namespace bookdataCopy
             this.label2.TabIndex = 50;
             this.label2.Text = "追加する書誌データ（MDB)ファイルを下の白いボックスにドラッグ＆ドロップ\r\nまたは白いボックスをクリックしファイル選択してください。";
             // 
-            // moveChkbok
+            // moveChkbox
             // 
-            this.moveChkbok.AutoSize = true;
-            this.moveChkbok.Checked = true;
-            this.moveChkbok.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.moveChkbok.Location = new System.Drawing.Point(31, 223);
-            this.moveChkbok.Name = "moveChkbok";
-            this.moveChkbok.Size = new System.Drawing.Size(229, 16);
-            this.moveChkbok.TabIndex = 51;
-            this.moveChkbok.Text = "取り込み後にダウンロードファイルを削除する";
-            this.moveChkbok.UseVisualStyleBackColor = true;
+            this.moveChkbox.AutoSize = true;
+            this.moveChkbox.Checked = true;
+            this.moveChkbox.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.moveChkbox.Location = new System.Drawing.Point(31, 223);
+            this.moveChkbox.Name = "moveChkbox";
+            this.moveChkbox.Size = new System.Drawing.Size(229, 16);
+            this.moveChkbox.TabIndex = 51;
+            this.moveChkbox.Text = "取り込み後にダウンロードファイルを削除する";
+            this.moveChkbox.UseVisualStyleBackColor = true;
             // 
             // label3
             // 
@@ -237,7 +237,7 @@ namespace bookdataCopy
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(471, 299);
             this.Controls.Add(this.label3);
-            this.Controls.Add(this.moveChkbok);
+            this.Controls.Add(this.moveChkbox);
             this.Controls.Add(this.lblprocessMsg);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.listBox1);
@@ -274,7 +274,7 @@ namespace bookdataCopy
         private System.Windows.Forms.ToolStripStatusLabel lblVersion;
         private System.Windows.Forms.ListBox listBox1;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.CheckBox moveChkbok;
+        private System.Windows.Forms.CheckBox moveChkbox;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem ファイルToolStripMenuItem;

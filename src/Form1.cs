@@ -237,15 +237,15 @@ namespace bookdataCopy
         /// <summary>
         /// ファイルの存在チェックを行う。
         /// </summary>
-        /// <param name="FliePathName">フルパスを指定する</param>
+        /// <param name="FilePathName">フルパスを指定する</param>
         /// <returns>true：ファイルあり、　false：ファイルなし</returns>
-        private bool FileExistChk(string FliePathName)
+        private bool FileExistChk(string FilePathName)
         {
             bool retVal = true;
 
             // File.Exists also returns false for empty or inaccessible paths, so those are
             // reported as missing.
-            if (!File.Exists(FliePathName))
+            if (!File.Exists(FilePathName))
             {
                 retVal = false;
             }
@@ -347,7 +347,7 @@ namespace bookdataCopy
                 // Moving removes the downloaded file, which fails on read-only media such as a
                 // CD-R; the on-screen note tells users to uncheck the box there. Copying leaves
                 // the source in place.
-                if (moveChkbok.Checked)
+                if (moveChkbox.Checked)
                 {
                     // The target keeps the dropped file's extension and case: BOOKDATA_X.MDB
                     // becomes Bookdata\Bookdata.MDB.
@@ -368,7 +368,7 @@ namespace bookdataCopy
 
             // The new file can arrive with its source's read-only attribute, for example from a
             // CD-R, which is cleared so the database can be written.
-            return FileAttrChek();
+            return FileAttrChk();
 
         }
 
@@ -559,7 +559,7 @@ namespace bookdataCopy
             lblAndButtonDefault();
         }
 
-        private bool FileAttrChek()
+        private bool FileAttrChk()
         {
             bool retVal = true;
             string strCopyPath = currentMDB + downLoadFileExtention;

@@ -65,7 +65,7 @@ namespace bookdataCopy.Tests
         {
             string source = Download("Bookdata_cdr.accdb");
             File.SetAttributes(source, FileAttributes.ReadOnly);
-            Ui.Get<CheckBox>(form, "moveChkbok").Checked = false;
+            Ui.Get<CheckBox>(form, "moveChkbox").Checked = false;
 
             Assert.Equal(new[] { "書誌データ全データ取り込み処理: 処理が正常に終了しました" }, Drop(DataFormats.FileDrop, new[] { source }));
             Assert.True(File.Exists(source));
