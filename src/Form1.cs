@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using System.Diagnostics;
@@ -379,8 +378,7 @@ namespace bookdataCopy
         /// </summary>
         private void getVersion()
         {
-            string Ver = Application.ProductVersion;
-            lblVersion.Text = "Ver." + Ver;
+            lblVersion.Text = "Ver." + Application.ProductVersion;
         }
 
         /// <summary>
@@ -397,7 +395,7 @@ namespace bookdataCopy
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
 
-                string strFileName = openFileDialog1.FileName.ToString();
+                string strFileName = openFileDialog1.FileName;
                 if (!FileExistChk(strFileName))
                 {
                     MessageBox.Show("ファイルが存在しません。", "ファイル指定エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -613,7 +611,7 @@ namespace bookdataCopy
                 try
                 {
                     // The .chm file opens with the viewer registered for that type.
-                    System.Diagnostics.Process.Start(helpFile);
+                    Process.Start(helpFile);
                 }
                 catch (Exception ex) 
                 {
